@@ -7,6 +7,7 @@ using System.Drawing;
 
 namespace Peldador.TransApplet80.GUI
 {
+    using ImageList80 = Peldador.TransApplet80.ImageList80.ImageList80;
     /// <summary>
     /// This class stores properties and functions
     /// that are common to all Key subclasses.

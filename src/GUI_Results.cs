@@ -7,6 +7,7 @@ using Peldador.TransApplet80.Results_1N80;
 
 namespace Peldador.TransApplet80.GUI
 {
+    using ImageList80 = Peldador.TransApplet80.ImageList80.ImageList80;
     /// <summary>
     /// Store the properties and methods for the results gallery
     /// </summary>
@@ -59,6 +60,14 @@ namespace Peldador.TransApplet80.GUI
             //null
             if (results_1N == null) { return false; }
 
+            //Load Results to memory:
+            // 1) add ../ to the output path
+
+
+            bool status = checkPath(results_1N.getImagePath(), softwareDir);
+            // A failure while resolving the relative paths also makes outputResults return false.
+            if (status == false) { return false; }
+
             //create 1:1 lists from results:
             try
             {
@@ -91,14 +100,6 @@ namespace Peldador.TransApplet80.GUI
                 // call fail.
                 return false;
             }
-
-            //Load Results to memory:
-            // 1) add ../ to the output path
-
-
-            bool status = checkPath(results_1N.getImagePath(), softwareDir);
-            // A failure while resolving the relative paths also makes outputResults return false.
-            if (status == false) { return false; }
 
             return true;
         }
@@ -166,6 +167,7 @@ namespace Peldador.TransApplet80.GUI
                 // The score list is stepped alongside the shared lists, so the printed score
                 // belongs to the same result.
                 this.librarytheScore = libraryImageScoreList.getFirst();
+                this.currentKey = libraryImageKey0List.getFirst();
                 bTrain = null;
                 bTrain = new Bitmap(librarytheAbsoluete.Trim());
                 pictureBox1.Image = bTrain;
@@ -203,6 +205,7 @@ namespace Peldador.TransApplet80.GUI
             data_Previous_Library();
             // The score moves back together with the other fields, so it stays on the same index.
             this.librarytheScore = libraryImageScoreList.getPrevious();
+            this.currentKey = libraryImageKey0List.getPrevious();
             try
             {
                 bTrain = null;
@@ -240,6 +243,7 @@ namespace Peldador.TransApplet80.GUI
             // The score is advanced once, just as each list in data_Next_Library is, which keeps
             // all fields in step.
             this.librarytheScore = libraryImageScoreList.getNext();
+            this.currentKey = libraryImageKey0List.getNext();
             try
             {
                 bTrain = null;
