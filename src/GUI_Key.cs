@@ -275,10 +275,11 @@ namespace Peldador.TransApplet80.GUI
                 //library:
                 data_First_Library();//The Absoute path...
                 // The image is replaced on every press, and the new bitmap is assigned to the
-                // picture box.
-                bTrain = null;
+                // picture box; the bitmap it replaces is then disposed.
+                Bitmap old = bTrain;
                 bTrain = new Bitmap(librarytheAbsoluete.Trim());
                 pictureBox1.Image = bTrain;
+                if (old != null) { old.Dispose(); }
 
                 // When false, the item's details are appended below the existing text instead of
                 // replacing it.
@@ -358,9 +359,10 @@ namespace Peldador.TransApplet80.GUI
             data_Next_Library();
             try
             {
-                bTrain = null;
+                Bitmap old = bTrain;
                 bTrain = new Bitmap(librarytheAbsoluete.Trim());
                 pictureBox1.Image = bTrain;
+                if (old != null) { old.Dispose(); }
             }
             catch
             {
@@ -405,9 +407,10 @@ namespace Peldador.TransApplet80.GUI
             data_Previous_Library();
             try
             {
-                bTrain = null;
+                Bitmap old = bTrain;
                 bTrain = new Bitmap(librarytheAbsoluete.Trim());
                 pictureBox1.Image = bTrain;
+                if (old != null) { old.Dispose(); }
             }
             catch
             {

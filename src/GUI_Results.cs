@@ -123,13 +123,13 @@ namespace Peldador.TransApplet80.GUI
                     // softwareDir + "\out\".
                     string temp = outputImagePath[i];
                     //When starts with '../'. Remove ".."
-                    if (temp.Substring(0, 2).Equals(".."))
+                    if (temp.StartsWith("..", StringComparison.Ordinal))
                     {
                         // Only the dots are removed; the separator after them is kept. softwareDir
                         // should therefore not end with a separator.
                         temp = softwareDir + temp.Substring(2);
                     }
-                        else if (temp.Substring(0, 1).Equals("."))
+                        else if (temp.StartsWith(".", StringComparison.Ordinal))
                     {
                         temp = softwareDir + temp.Substring(1);
                     }
@@ -168,9 +168,10 @@ namespace Peldador.TransApplet80.GUI
                 // belongs to the same result.
                 this.librarytheScore = libraryImageScoreList.getFirst();
                 this.currentKey = libraryImageKey0List.getFirst();
-                bTrain = null;
+                Bitmap old = bTrain;
                 bTrain = new Bitmap(librarytheAbsoluete.Trim());
                 pictureBox1.Image = bTrain;
+                if (old != null) { old.Dispose(); }
                 if (printNewLine)
                 {
                     h80.setText("");
@@ -208,9 +209,10 @@ namespace Peldador.TransApplet80.GUI
             this.currentKey = libraryImageKey0List.getPrevious();
             try
             {
-                bTrain = null;
+                Bitmap old = bTrain;
                 bTrain = new Bitmap(librarytheAbsoluete.Trim());
                 pictureBox1.Image = bTrain;
+                if (old != null) { old.Dispose(); }
             }
             catch
             {
@@ -246,9 +248,10 @@ namespace Peldador.TransApplet80.GUI
             this.currentKey = libraryImageKey0List.getNext();
             try
             {
-                bTrain = null;
+                Bitmap old = bTrain;
                 bTrain = new Bitmap(librarytheAbsoluete.Trim());
                 pictureBox1.Image = bTrain;
+                if (old != null) { old.Dispose(); }
             }
             catch
             {

@@ -48,7 +48,7 @@ namespace Peldador.TransApplet80.Tests
             Assert.False(gallery.Button_First(true));
             Assert.Contains("Please specify folder!", gallery.getMessage());
             Assert.False(gallery.outputResults(null, "/"));
-            Assert.False(gallery.outputResults(results("/", "."), "/"));
+            Assert.False(gallery.outputResults(results(null), "/"));
         }
     }
 }
