@@ -64,9 +64,8 @@ namespace Peldador.TransApplet80.GUI
             // 1) add ../ to the output path
 
 
-            bool status = checkPath(results_1N.getImagePath(), softwareDir);
             // A failure while resolving the relative paths also makes outputResults return false.
-            if (status == false) { return false; }
+            if (!checkPath(results_1N.getImagePath(), softwareDir)) { return false; }
 
             //create 1:1 lists from results:
             try
@@ -115,8 +114,7 @@ namespace Peldador.TransApplet80.GUI
             if (outputImagePath == null) { return false; }
             try
             {
-                int length = outputImagePath.Length;
-                for (int i = 0; i < length; i++)
+                for (int i = 0; i < outputImagePath.Length; i++)
                 {
                     // ".." is tested before ".", because every ".." entry also starts with ".".
                     // For example, "..\out\" becomes softwareDir + "\out\", and ".\out\" becomes
